@@ -185,4 +185,482 @@ namespace BradaLio.Common.Document {
         /// <remarks/>
         LATER,
     }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.2070.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://flower.com/docs/domain/exception")]
+    public partial class AbstractBaseFaultType {
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.2070.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://flower.com/docs/domain/exception")]
+    public partial class TechnicalBaseFaultType : AbstractBaseFaultType {
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.2070.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://flower.com/docs/domain/document")]
+    public partial class Document {
+        
+        /// <remarks/>
+        public string id;
+        
+        /// <remarks/>
+        public string name;
+        
+        /// <remarks/>
+        public ComponentData data;
+        
+        /// <remarks/>
+        public DocumentFile[] files;
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.2070.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://flower.com/docs/domain/component")]
+    public partial class ComponentData {
+        
+        /// <remarks/>
+        public string status;
+        
+        /// <remarks/>
+        public string classId;
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.2070.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://flower.com/docs/domain/file")]
+    public partial class DocumentFile {
+        
+        /// <remarks/>
+        public string id;
+        
+        /// <remarks/>
+        public string Name;
+        
+        /// <remarks/>
+        public string FormatCode;
+        
+        /// <remarks/>
+        public byte[] Content;
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.2070.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://flower.com/docs/ws/api/document")]
+    public partial class addFilesRequest {
+        
+        /// <remarks/>
+        public string documentId;
+        
+        /// <remarks/>
+        public DocumentFile[] files;
+        
+        /// <remarks/>
+        public bool replace;
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.2070.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://flower.com/docs/ws/api/document")]
+    public partial class getFilesRequest {
+        
+        /// <remarks/>
+        public string id;
+        
+        /// <remarks/>
+        public bool includeContent;
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.2070.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://flower.com/docs/ws/api/document")]
+    public partial class searchRequest {
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.2070.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://flower.com/docs/ws/api/document")]
+    public partial class searchResponse {
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.2070.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://flower.com/docs/ws/api/document")]
+    public partial class deleteFilesRequest {
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.2070.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://flower.com/docs/ws/api/document")]
+    public partial class deleteFilesResponse {
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.2070.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://flower.com/docs/ws/api/document")]
+    public partial class deleteResponse {
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.2070.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://flower.com/docs/ws/api/document")]
+    public partial class getFileRequest {
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.2070.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://flower.com/docs/ws/api/document")]
+    public partial class getFileResponse {
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class addFiles {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://flower.com/docs/ws/api/document", Order=0)]
+        public addFilesRequest addFilesRequest;
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class addFilesResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="addFilesResponse", Namespace="http://flower.com/docs/ws/api/document", Order=0)]
+        public DocumentFile[] addFilesResponse1;
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class get {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://flower.com/docs/ws/api/document", Order=0)]
+        [System.Xml.Serialization.XmlArrayItemAttribute("id", IsNullable=false)]
+        public string[] getRequest;
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class getResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="getResponse", Namespace="http://flower.com/docs/ws/api/document", Order=0)]
+        public Document[] getResponse1;
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class search1 {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://flower.com/docs/ws/api/document", Order=0)]
+        public searchRequest searchRequest;
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class searchResponse1 {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://flower.com/docs/ws/api/document", Order=0)]
+        public searchResponse searchResponse;
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class deleteFiles {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://flower.com/docs/ws/api/document", Order=0)]
+        public deleteFilesRequest deleteFilesRequest;
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class deleteFilesResponse1 {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://flower.com/docs/ws/api/document", Order=0)]
+        public deleteFilesResponse deleteFilesResponse;
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class delete {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://flower.com/docs/ws/api/document", Order=0)]
+        [System.Xml.Serialization.XmlArrayItemAttribute("id", IsNullable=false)]
+        public string[] deleteRequest;
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class deleteResponse1 {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://flower.com/docs/ws/api/document", Order=0)]
+        public deleteResponse deleteResponse;
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class getFile {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://flower.com/docs/ws/api/document", Order=0)]
+        public getFileRequest getFileRequest;
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class getFileResponse1 {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://flower.com/docs/ws/api/document", Order=0)]
+        public getFileResponse getFileResponse;
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class getFiles {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://flower.com/docs/ws/api/document", Order=0)]
+        public getFilesRequest getFilesRequest;
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class getFilesResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="getFilesResponse", Namespace="http://flower.com/docs/ws/api/document", Order=0)]
+        public DocumentFile[] getFilesResponse1;
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class create {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://flower.com/docs/ws/api/document", Order=0)]
+        public Document[] createRequest;
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class createResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="createResponse", Namespace="http://flower.com/docs/ws/api/document", Order=0)]
+        public Document[] createResponse1;
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class update {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://flower.com/docs/ws/api/document", Order=0)]
+        public Document[] updateRequest;
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class updateResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="updateResponse", Namespace="http://flower.com/docs/ws/api/document", Order=0)]
+        public Document[] updateResponse1;
+    }
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://flower.com/docs/ws/api/document")]
+    public partial class addMetadata {
+    }
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://flower.com/docs/ws/api/document")]
+    public partial class addMetadataResponse {
+    }
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://flower.com/docs/ws/api/document")]
+    public partial class CommonToResultItemBean1 {
+    }
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://flower.com/docs/ws/api/document")]
+    public partial class DocumentToResultItemBean {
+    }
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://flower.com/docs/ws/api/document")]
+    public partial class FileToResultItemBean {
+    }
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://flower.com/docs/ws/api/document")]
+    public partial class FolderToResultItemBean {
+    }
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://flower.com/docs/ws/api/document")]
+    public partial class TaskToResultItemBean {
+    }
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://flower.com/docs/ws/api/document")]
+    public partial class VirtualFolderToResultItemBean {
+    }
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://flower.com/docs/ws/api/document")]
+    public partial class deleteMetadata {
+    }
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://flower.com/docs/ws/api/document")]
+    public partial class getMetadata {
+    }
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://flower.com/docs/ws/api/document")]
+    public partial class Folder {
+    }
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://flower.com/docs/ws/api/document")]
+    public partial class Task {
+    }
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://flower.com/docs/ws/api/document")]
+    public partial class VirtualFolder {
+    }
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://flower.com/docs/ws/api/document")]
+    public partial class getVersionsResponse {
+    }
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://flower.com/docs/ws/api/document")]
+    public partial class DocumentVersion {
+    }
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://flower.com/docs/ws/api/document")]
+    public partial class FileVersion {
+    }
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://flower.com/docs/ws/api/document")]
+    public partial class TaskVersion {
+    }
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://flower.com/docs/ws/api/document")]
+    public partial class deleteLinksResponse {
+    }
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://flower.com/docs/ws/api/document")]
+    public partial class FlowerTask {
+    }
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://flower.com/docs/ws/api/document")]
+    public partial class updateMetadata {
+    }
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://flower.com/docs/ws/api/document")]
+    public partial class updateMetadataResponse {
+    }
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://flower.com/docs/ws/api/document")]
+    public partial class addLinks {
+    }
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://flower.com/docs/ws/api/document")]
+    public partial class deleteMetadataResponse {
+    }
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://flower.com/docs/ws/api/document")]
+    public partial class addLinksResponse {
+    }
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://flower.com/docs/ws/api/document")]
+    public partial class deleteLinks {
+    }
 }

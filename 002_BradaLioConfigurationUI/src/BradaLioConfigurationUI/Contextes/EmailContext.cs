@@ -9,6 +9,7 @@ using BradaLio.Common.Utils;
 using BradaLio.Companion.Agent;
 using System.IO;
 using System.Windows.Forms;
+using File = System.IO.File;
 
 namespace BradaLioConfigurationUI.Contextes
 {

@@ -9,6 +9,7 @@ using BradaLio.Common.Utils;
 using System.Threading.Tasks;
 using System;
 using System.Windows.Forms;
+using Task = System.Threading.Tasks.Task;
 
 namespace BradaLioConfigurationUI.Contextes
 {

@@ -1,0 +1,139 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Windows.Forms;
+using BradaLio.Common;
+using BradaLio.Common.Authentication;
+using BradaLio.Common.Utils;
+using BradaLio.Stubs;
+using Microsoft.Win32;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace BradaLio.Tests
+{
+    /// <summary>
+    /// What companion.sh lays out for the program, once for the test run: an install folder with
+    /// its registry values, the Office stand-in under each application's name, and the document
+    /// server stand-in on a free port of this machine.
+    /// </summary>
+    static class Companion
+    {
+        public static readonly string Home = Path.Combine(Path.GetTempPath(), "bradalio-tests-" + Guid.NewGuid().ToString("N"));
+        public static readonly string Gui;
+
+        static Companion()
+        {
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Home, "registry"));
+            foreach (string dir in new[] { "conf", "temp", "logs", "bin", "office" })
+            {
+                Directory.CreateDirectory(Path.Combine(Home, dir));
+            }
+            Registry.SetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\BradaLio\Companion", "Path", Home);
+
+            string office = AppDomain.CurrentDomain.BaseDirectory;
+            while (!System.IO.File.Exists(Path.Combine(office, "stubs", "Office", "office")))
+            {
+                office = Path.GetDirectoryName(office.TrimEnd('/'));
+            }
+            office = Path.Combine(office, "stubs", "Office", "office");
+            foreach (string app in new[] { "Winword.exe", "excel.exe", "powerpnt.exe", "OUTLOOK.EXE" })
+            {
+                Link(office, Path.Combine(Home, "office", app));
+                Registry.SetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Windows\CurrentVersion\App Paths\" + app, "", Path.Combine(Home, "office", app));
+            }
+            // The agent service starts bin/BradaLioConfigurationUI.exe; here the stand-in records it.
+            Link(office, Path.Combine(Home, "bin", "BradaLioConfigurationUI.exe"));
+
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            Gui = "http://localhost:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/gui/";
+            probe.Stop();
+            new DocumentServer("demo", "demo").Open(Gui);
+        }
+
+        private static void Link(string target, string link)
+        {
+            Process.Start("ln", "-sf \"" + target + "\" \"" + link + "\"").WaitForExit();
+        }
+
+        /// <summary>
+        /// Writes the configuration file for the server stand-in, logged in or not, and loads it.
+        /// </summary>
+        public static AppConfiguration Configure(bool loggedIn)
+        {
+            AppConfigurationManager.Initialize();
+            AppConfiguration configuration = AppConfigurationManager.GetConfiguration();
+            configuration.SetGUIUri(Gui);
+            configuration.SetScope("tests");
+            configuration.SetAuthenticatorToken("");
+            if (loggedIn)
+            {
+                loginRequest request = new loginRequest();
+                request.user = "demo";
+                request.password = "demo";
+                configuration.SetAuthenticatorToken(ServiceBuilder.Authentication().login(request).token);
+            }
+            AppConfigurationManager.Save(configuration);
+            return configuration;
+        }
+
+        public static string WriteFile(string name, string content)
+        {
+            string dir = Path.Combine(Home, "files", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string path = Path.Combine(dir, name);
+            System.IO.File.WriteAllText(path, content);
+            return path;
+        }
+
+        /// <summary>
+        /// The lines that the Office stand-in recorded in the given folder of the install.
+        /// </summary>
+        public static string[] Started(string folder)
+        {
+            string log = Path.Combine(Home, folder, "office.log");
+            return System.IO.File.Exists(log) ? System.IO.File.ReadAllLines(log) : new string[0];
+        }
+
+        public static T WaitFor<T>(Func<T> probe) where T : class
+        {
+            for (int i = 0; i < 200; i++)
+            {
+                T found = probe();
+                if (found != null)
+                {
+                    return found;
+                }
+                Thread.Sleep(100);
+            }
+            throw new TimeoutException();
+        }
+
+        public static T WaitForForm<T>() where T : Form
+        {
+            return WaitFor(() => Application.OpenForms.OfType<T>().FirstOrDefault());
+        }
+
+        /// <summary>
+        /// Runs the start on a thread of its own, which then keeps a message loop for the forms
+        /// that it opens.
+        /// </summary>
+        public static void OnUiThread(Action start)
+        {
+            Thread thread = new Thread(() =>
+            {
+                start();
+                Application.Run();
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+    }
+}
