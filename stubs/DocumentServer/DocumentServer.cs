@@ -17,7 +17,7 @@ using LoginFault = BradaLio.Common.Authentication.FunctionalBaseFaultType;
 
 namespace BradaLio.Stubs
 {
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple)]
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple, UseSynchronizationContext = false)]
     public class DocumentServer : DocumentWSService, AuthenticationWSService, TokenWSService
     {
         private readonly string user;

@@ -1,13 +1,17 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using BradaLio.Common;
 using BradaLio.Common.Authentication;
+using BradaLio.Common.Document;
 using BradaLio.Common.Utils;
 using BradaLio.Stubs;
 using Microsoft.Win32;
@@ -26,6 +30,7 @@ namespace BradaLio.Tests
     {
         public static readonly string Home = Path.Combine(Path.GetTempPath(), "bradalio-tests-" + Guid.NewGuid().ToString("N"));
         public static readonly string Gui;
+        public static readonly LogLines Log = new LogLines();
 
         static Companion()
         {
@@ -55,6 +60,23 @@ namespace BradaLio.Tests
             Gui = "http://localhost:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/gui/";
             probe.Stop();
             new DocumentServer("demo", "demo").Open(Gui);
+            Debug.Listeners.Add(Log);
+
+            // Mono posts the quit message of Application.Exit, which the jobs call when they end,
+            // to the thread that used Windows Forms first: here a thread that only takes them.
+            ManualResetEventSlim ready = new ManualResetEventSlim();
+            Thread quits = new Thread(() =>
+            {
+                new Control().CreateControl();
+                ready.Set();
+                while (true)
+                {
+                    Application.Run();
+                }
+            });
+            quits.IsBackground = true;
+            quits.Start();
+            ready.Wait();
         }
 
         private static void Link(string target, string link)
@@ -63,10 +85,15 @@ namespace BradaLio.Tests
         }
 
         /// <summary>
-        /// Writes the configuration file for the server stand-in, logged in or not, and loads it.
+        /// Closes the forms that an earlier test left open, then writes the configuration file for
+        /// the server stand-in, logged in or not, and loads it.
         /// </summary>
         public static AppConfiguration Configure(bool loggedIn)
         {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+            {
+                form.Invoke(new Action(form.Close));
+            }
             AppConfigurationManager.Initialize();
             AppConfiguration configuration = AppConfigurationManager.GetConfiguration();
             configuration.SetGUIUri(Gui);
@@ -81,6 +108,32 @@ namespace BradaLio.Tests
             }
             AppConfigurationManager.Save(configuration);
             return configuration;
+        }
+
+        /// <summary>
+        /// A server document holding one file, made as the save job makes it: draft, then upload.
+        /// </summary>
+        public static string Upload(string name, string content)
+        {
+            string id = new DraftCreator().create(name);
+            BradaLio.Common.File file = new BradaLio.Common.File();
+            file.SetName(name);
+            file.SetPath(WriteFile(name, content));
+            new Uploader().AddFileToDocument(id, file);
+            return id;
+        }
+
+        public static DocumentFile[] Files(string id)
+        {
+            getFilesRequest request = new getFilesRequest();
+            request.id = id;
+            request.includeContent = true;
+            return ServiceBuilder.Document().getFiles(request);
+        }
+
+        public static string Content(string id)
+        {
+            return Encoding.UTF8.GetString(Files(id).Single().Content);
         }
 
         public static string WriteFile(string name, string content)
@@ -120,6 +173,11 @@ namespace BradaLio.Tests
             return WaitFor(() => Application.OpenForms.OfType<T>().FirstOrDefault());
         }
 
+        public static string Text(Form form, string name)
+        {
+            return (string)form.Invoke(new Func<string>(() => form.Controls[name].Text));
+        }
+
         /// <summary>
         /// Runs the start on a thread of its own, which then keeps a message loop for the forms
         /// that it opens.
@@ -134,6 +192,44 @@ namespace BradaLio.Tests
             thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
+        }
+    }
+
+    /// <summary>
+    /// What the program logs, for the ids that only its log tells.
+    /// </summary>
+    class LogLines : TraceListener
+    {
+        private readonly List<string> lines = new List<string>();
+
+        public override void Write(string message)
+        {
+            WriteLine(message);
+        }
+
+        public override void WriteLine(string message)
+        {
+            lock (lines)
+            {
+                lines.Add(message);
+            }
+        }
+
+        public void Clear()
+        {
+            lock (lines)
+            {
+                lines.Clear();
+            }
+        }
+
+        public string Find(string pattern)
+        {
+            lock (lines)
+            {
+                Match match = lines.Select(line => Regex.Match(line, pattern)).FirstOrDefault(m => m.Success);
+                return match == null ? null : match.Groups[1].Value;
+            }
         }
     }
 }

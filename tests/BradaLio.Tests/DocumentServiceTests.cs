@@ -21,16 +21,13 @@ namespace BradaLio.Tests
             file.SetMimeType("application/msword");
             new Uploader().AddFileToDocument(id, file);
 
-            getFilesRequest request = new getFilesRequest();
-            request.id = id;
-            request.includeContent = true;
-            DocumentFile fetched = ServiceBuilder.Document().getFiles(request).Single();
+            DocumentFile fetched = Companion.Files(id).Single();
             Assert.Equal("report.docx", fetched.Name);
             Assert.Equal("application/msword", fetched.FormatCode);
             Assert.Equal("first version", System.Text.Encoding.UTF8.GetString(fetched.Content));
 
             DocumentDeletor.Delete(id);
-            Assert.ThrowsAny<FaultException>(() => ServiceBuilder.Document().getFiles(request));
+            Assert.ThrowsAny<FaultException>(() => Companion.Files(id));
         }
 
         [Fact]
