@@ -11,7 +11,7 @@ home=${BRADALIO_HOME:-$root/.companion}
 out=$root/002_BradaLioConfigurationUI/bin/Debug/net48
 server=$root/stubs/DocumentServer/bin/Debug/net48/DocumentServer.exe
 
-if [ ! -f "$out/BradaLioConfigurationUI.exe" ] || [ ! -f "$server" ] \
+if [ ! -f "$out/BradaLioConfigurationUI.exe" ] || [ ! -f "$server" ] || [ ! -f "$root/examples/SaveBack/bin/Debug/net48/SaveBack.exe" ] \
   || [ -n "$(find "$root" -path "$root/.git" -prune -o -path "$home" -prune -o -path '*/bin' -prune -o -path '*/obj' -prune \
         -o -type f \( -name '*.cs' -o -name '*.csproj' -o -name '*.resx' -o -name '*.config' \) -newer "$out/BradaLioConfigurationUI.exe" -print -quit)" ]; then
   dotnet build "$root/BradaLio.sln" -v q -nologo >&2

@@ -96,7 +96,7 @@ namespace BradaLio.Stubs
             return document;
         }
 
-        private static DocumentFile[] Name(string documentId, DocumentFile[] files)
+        private static DocumentFile[] GiveIds(string documentId, DocumentFile[] files)
         {
             files = files ?? new DocumentFile[0];
             for (int i = 0; i < files.Length; i++)
@@ -157,7 +157,7 @@ namespace BradaLio.Stubs
                 foreach (Document document in request.createRequest)
                 {
                     document.id = (++lastId).ToString();
-                    document.files = Name(document.id, document.files);
+                    document.files = GiveIds(document.id, document.files);
                     documents[document.id] = document;
                     Log("created document=" + document.id + " name=" + document.name + " status=" + document.data?.status
                         + " class=" + document.data?.classId + " files=" + Describe(document.files));
@@ -178,7 +178,7 @@ namespace BradaLio.Stubs
             lock (documents)
             {
                 Document document = Find(files.documentId);
-                Name(document.id, files.files);
+                files.files = GiveIds(document.id, files.files);
                 document.files = files.replace ? files.files : (document.files ?? new DocumentFile[0]).Concat(files.files).ToArray();
                 Log("document=" + document.id + " replace=" + files.replace + " now has files " + Describe(document.files));
             }
