@@ -49,11 +49,11 @@ namespace BradaLio.Tests
             office = Path.Combine(office, "stubs", "Office", "office");
             foreach (string app in new[] { "Winword.exe", "excel.exe", "powerpnt.exe", "OUTLOOK.EXE" })
             {
-                Link(office, Path.Combine(Home, "office", app));
+                System.IO.File.Copy(office, Path.Combine(Home, "office", app));
                 Registry.SetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Windows\CurrentVersion\App Paths\" + app, "", Path.Combine(Home, "office", app));
             }
             // The agent service starts bin/BradaLioConfigurationUI.exe; here the stand-in records it.
-            Link(office, Path.Combine(Home, "bin", "BradaLioConfigurationUI.exe"));
+            System.IO.File.Copy(office, Path.Combine(Home, "bin", "BradaLioConfigurationUI.exe"));
 
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
@@ -61,11 +61,19 @@ namespace BradaLio.Tests
             probe.Stop();
             new DocumentServer("demo", "demo").Open(Gui);
             Debug.Listeners.Add(Log);
+        }
 
-            // Mono posts the quit message of Application.Exit, which the jobs call when they end,
-            // to the thread that used Windows Forms first: here a thread that only takes them.
+        /// <summary>
+        /// Mono posts the quit message of Application.Exit, which the jobs call when they end, to
+        /// the thread that used Windows Forms first: here a thread that only takes them, started
+        /// before any test uses Windows Forms.
+        /// </summary>
+        private static Thread quits;
+
+        private static void StartQuitsThread()
+        {
             ManualResetEventSlim ready = new ManualResetEventSlim();
-            Thread quits = new Thread(() =>
+            quits = new Thread(() =>
             {
                 new Control().CreateControl();
                 ready.Set();
@@ -79,17 +87,16 @@ namespace BradaLio.Tests
             ready.Wait();
         }
 
-        private static void Link(string target, string link)
-        {
-            Process.Start("ln", "-sf \"" + target + "\" \"" + link + "\"").WaitForExit();
-        }
-
         /// <summary>
         /// Closes the forms that an earlier test left open, then writes the configuration file for
         /// the server stand-in, logged in or not, and loads it.
         /// </summary>
         public static AppConfiguration Configure(bool loggedIn)
         {
+            if (quits == null)
+            {
+                StartQuitsThread();
+            }
             foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
             {
                 form.Invoke(new Action(form.Close));
