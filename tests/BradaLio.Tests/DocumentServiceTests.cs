@@ -1,6 +1,8 @@
 using System;
 using System.Linq;
 using System.ServiceModel;
+using System.Threading;
+using System.Windows.Forms;
 using BradaLio.Common;
 using BradaLio.Common.Document;
 using BradaLio.Common.Utils;
@@ -36,6 +38,38 @@ namespace BradaLio.Tests
             Companion.Configure(true).SetAuthenticatorToken("stale");
             WSException e = Assert.Throws<WSException>(() => new DraftCreator().create("report.docx"));
             Assert.IsAssignableFrom<FaultException>(e.InnerException);
+        }
+
+        [Fact]
+        public void Calls_on_a_UI_thread_get_their_reply_and_leave_the_thread_its_context()
+        {
+            Companion.Configure(true);
+            SynchronizationContext ui = new WindowsFormsSynchronizationContext();
+            SynchronizationContext after = null;
+            ManualResetEventSlim done = new ManualResetEventSlim();
+            // Mono's Windows Forms context posts to the thread that used Windows Forms first, here
+            // the one that takes the quit messages: the calls run there with that context, as the
+            // program makes them on its main thread.
+            ui.Post(state =>
+            {
+                SynchronizationContext.SetSynchronizationContext(ui);
+                for (int i = 0; i < 60; i++)
+                {
+                    new DraftCreator().create("report" + i + ".docx");
+                }
+                AppConfigurationManager.GetConfiguration().SetAuthenticatorToken("stale");
+                try
+                {
+                    new DraftCreator().create("refused.docx");
+                }
+                catch (WSException)
+                {
+                    after = SynchronizationContext.Current;
+                }
+                done.Set();
+            }, null);
+            Assert.True(done.Wait(TimeSpan.FromSeconds(60)));
+            Assert.Same(ui, after);
         }
     }
 }

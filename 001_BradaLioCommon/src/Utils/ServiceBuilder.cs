@@ -43,7 +43,7 @@ namespace BradaLio.Common.Utils
             return new EndpointAddress(new System.Uri(url), tokenHeader);
         }
 
-        private static BasicHttpBinding BuildHTTPBinding(AppConfiguration configuration)
+        private static Binding BuildHTTPBinding(AppConfiguration configuration)
         {
             var binding = new BasicHttpBinding();
 
@@ -58,7 +58,12 @@ namespace BradaLio.Common.Utils
 
             // Increases binding max receivedMessageSize
             binding.MaxReceivedMessageSize = 12800000;
-            return binding;
+
+            // Works around Mono, where a call made on a UI thread can wait for its reply forever:
+            // see NoSynchronizationContextBindingElement.
+            CustomBinding withoutContext = new CustomBinding(binding);
+            withoutContext.Elements.Insert(0, new NoSynchronizationContextBindingElement());
+            return withoutContext;
         }
 
         private static string GetCoreURI(AppConfiguration configuration)
