@@ -48,6 +48,21 @@ namespace BradaLio.Tests
             }
         }
 
+        [Fact]
+        public async Task Quitting_from_the_tray_closes_the_agent_service_and_empties_temp_and_logs()
+        {
+            Companion.Configure(true);
+            string temp = Path.Combine(Companion.Home, "temp");
+            Directory.CreateDirectory(Path.Combine(temp, "7"));
+            System.IO.File.WriteAllText(Path.Combine(temp, "7", "report.docx"), "edited content");
+            BackgroundContext context = new BackgroundContext();
+
+            context.Exit(null, null);
+            await Assert.ThrowsAnyAsync<HttpRequestException>(() => Call(HttpMethod.Get, "status", null));
+            Assert.Empty(Directory.EnumerateFileSystemEntries(temp));
+            Assert.Empty(Directory.EnumerateFileSystemEntries(Path.Combine(Companion.Home, "logs")));
+        }
+
         private static Task<HttpResponseMessage> Call(HttpMethod method, string operation, string json)
         {
             HttpRequestMessage request = new HttpRequestMessage(method, "http://localhost:8095/" + operation);

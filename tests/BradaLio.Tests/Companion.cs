@@ -11,6 +11,7 @@ using System.Threading;
 using System.Windows.Forms;
 using BradaLio.Common;
 using BradaLio.Common.Authentication;
+using BradaLio.Common.Browser;
 using BradaLio.Common.Document;
 using BradaLio.Common.Utils;
 using BradaLio.Stubs;
@@ -65,8 +66,9 @@ namespace BradaLio.Tests
 
         /// <summary>
         /// Mono posts the quit message of Application.Exit, which the jobs call when they end, to
-        /// the thread that used Windows Forms first: here a thread that only takes them, started
-        /// before any test uses Windows Forms.
+        /// the thread that used Windows Forms first: here a thread that keeps a message loop,
+        /// started before any test uses Windows Forms, and on which the tests run the jobs' forms
+        /// as the program does on its main thread.
         /// </summary>
         private static Thread quits;
 
@@ -83,13 +85,16 @@ namespace BradaLio.Tests
                 }
             });
             quits.IsBackground = true;
+            quits.SetApartmentState(ApartmentState.STA);
             quits.Start();
             ready.Wait();
         }
 
         /// <summary>
-        /// Closes the forms that an earlier test left open, then writes the configuration file for
-        /// the server stand-in, logged in or not, and loads it.
+        /// Waits for the notifications that an earlier test left to close themselves (after 10
+        /// seconds: one closed sooner is closed twice, from which Mono's X11 driver never returns),
+        /// closes its other forms, then writes the configuration file for the server stand-in,
+        /// logged in or not, and loads it.
         /// </summary>
         public static AppConfiguration Configure(bool loggedIn)
         {
@@ -97,6 +102,7 @@ namespace BradaLio.Tests
             {
                 StartQuitsThread();
             }
+            WaitFor(() => Application.OpenForms.OfType<Notification>().Any() ? null : "");
             foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
             {
                 form.Invoke(new Action(form.Close));
@@ -186,19 +192,30 @@ namespace BradaLio.Tests
         }
 
         /// <summary>
-        /// Runs the start on a thread of its own, which then keeps a message loop for the forms
-        /// that it opens.
+        /// Runs the action on the thread that takes the quit messages, as the program's main
+        /// thread: the forms that it opens live there, Mono's Windows Forms context posts there
+        /// too, and Application.Exit ends an Application.Run made there.
         /// </summary>
-        public static void OnUiThread(Action start)
+        public static void OnMainThread(Action action)
         {
-            Thread thread = new Thread(() =>
-            {
-                start();
-                Application.Run();
-            });
-            thread.IsBackground = true;
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
+            new WindowsFormsSynchronizationContext().Post(state => action(), null);
+        }
+
+        /// <summary>
+        /// Starts the save of a new local file, which the start gets on the main thread, and returns
+        /// the id of its draft, which the indexation page gets in its address, once the draft holds
+        /// the file.
+        /// </summary>
+        public static string StartSave(string content, Action<BradaLio.Common.File> start, out IndexationBrowser browser)
+        {
+            Log.Clear();
+            BradaLio.Common.File file = new BradaLio.Common.File();
+            file.SetName("report.docx");
+            file.SetPath(WriteFile("report.docx", content));
+            OnMainThread(() => start(file));
+            browser = WaitForForm<IndexationBrowser>();
+            string draft = WaitFor(() => Log.Find("Launch indexation of document=(\\S+)"));
+            return WaitFor(() => Content(draft) == content ? draft : null);
         }
     }
 

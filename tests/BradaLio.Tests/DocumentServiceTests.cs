@@ -1,11 +1,11 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.ServiceModel;
 using System.Threading;
 using System.Windows.Forms;
 using BradaLio.Common;
 using BradaLio.Common.Document;
-using BradaLio.Common.Utils;
 using Xunit;
 
 namespace BradaLio.Tests
@@ -13,23 +13,31 @@ namespace BradaLio.Tests
     public class DocumentServiceTests
     {
         [Fact]
-        public void A_draft_given_a_file_comes_back_with_its_content_until_deleted()
+        public void CreateDocument_makes_one_NEW_document_that_holds_the_file()
         {
             Companion.Configure(true);
-            string id = new DraftCreator().create("report.docx");
             BradaLio.Common.File file = new BradaLio.Common.File();
             file.SetName("report.docx");
-            file.SetPath(Companion.WriteFile("report.docx", "first version"));
+            file.SetPath(Companion.WriteFile("report.docx", "whole content"));
             file.SetMimeType("application/msword");
-            new Uploader().AddFileToDocument(id, file);
 
-            DocumentFile fetched = Companion.Files(id).Single();
-            Assert.Equal("report.docx", fetched.Name);
-            Assert.Equal("application/msword", fetched.FormatCode);
-            Assert.Equal("first version", System.Text.Encoding.UTF8.GetString(fetched.Content));
-
-            DocumentDeletor.Delete(id);
-            Assert.ThrowsAny<FaultException>(() => Companion.Files(id));
+            // The server stand-in logs each call on the console: its line tells the status.
+            StringWriter server = new StringWriter();
+            TextWriter console = Console.Out;
+            Console.SetOut(server);
+            string id;
+            try
+            {
+                id = new Uploader().CreateDocument(file);
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            Assert.Contains("created document=" + id + " name=report.docx status=NEW class=Document", server.ToString());
+            DocumentFile created = Companion.Files(id).Single();
+            Assert.Equal("application/msword", created.FormatCode);
+            Assert.Equal("whole content", System.Text.Encoding.UTF8.GetString(created.Content));
         }
 
         [Fact]
@@ -47,10 +55,9 @@ namespace BradaLio.Tests
             SynchronizationContext ui = new WindowsFormsSynchronizationContext();
             SynchronizationContext after = null;
             ManualResetEventSlim done = new ManualResetEventSlim();
-            // Mono's Windows Forms context posts to the thread that used Windows Forms first, here
-            // the one that takes the quit messages: the calls run there with that context, as the
-            // program makes them on its main thread.
-            ui.Post(state =>
+            // There, as on the program's main thread, what a call posts to the context runs only
+            // once the thread is free.
+            Companion.OnMainThread(() =>
             {
                 SynchronizationContext.SetSynchronizationContext(ui);
                 for (int i = 0; i < 60; i++)
@@ -67,7 +74,7 @@ namespace BradaLio.Tests
                     after = SynchronizationContext.Current;
                 }
                 done.Set();
-            }, null);
+            });
             Assert.True(done.Wait(TimeSpan.FromSeconds(60)));
             Assert.Same(ui, after);
         }

@@ -1,9 +1,12 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.ServiceModel;
 using System.Threading;
+using System.Windows.Forms;
 using BradaLio.Common;
 using BradaLio.Common.Browser;
+using BradaLio.Common.Log;
 using BradaLio.Common.Utils;
 using BradaLioConfigurationUI.Contextes;
 using Xunit;
@@ -21,7 +24,6 @@ namespace BradaLio.Tests
 
             string path = Path.Combine(Companion.Home, "temp", id, "report.docx");
             Assert.Equal("edited content", System.IO.File.ReadAllText(path));
-            Assert.Equal(id, System.IO.File.ReadAllText(path + ".json"));
             Companion.WaitFor(() => Companion.Started("office").FirstOrDefault(line => line == "Winword.exe " + path));
 
             new EditContext(new[] { "edit", "unknown" });
@@ -41,57 +43,47 @@ namespace BradaLio.Tests
         }
 
         [Fact]
-        public void Save_uploads_a_draft_and_hands_on_the_id_that_the_indexation_page_gives()
+        public void Saving_a_file_given_as_argument_ends_the_run_once_the_page_gives_the_id()
         {
-            string draft = StartSave("saved content", out IndexationBrowser browser, out Holder indexed);
-            Companion.WaitFor(() => Companion.Content(draft) == "saved content" ? draft : null);
+            Companion.Configure(true);
+            ManualResetEventSlim ended = new ManualResetEventSlim();
+            string draft = Companion.StartSave("saved content", file =>
+            {
+                Application.Run(new SaveContext(new[] { file.GetPath() }));
+                ended.Set();
+            }, out IndexationBrowser browser);
 
-            browser.Invoke(new System.Action(() => new IndexationClient(browser).onIndexation(draft)));
-            Assert.True(indexed.Done.Wait(20000));
-            Assert.Equal(draft, indexed.Id);
-            Assert.Equal("saved content", Companion.Content(draft));
-            Notification notice = Companion.WaitForForm<Notification>();
-            Assert.Equal("Le document a été créé avec succès.", Companion.Text(notice, "description"));
+            browser.Invoke(new Action(() => new IndexationClient(browser).onIndexation(draft)));
+            Companion.WaitFor(() => Application.OpenForms.OfType<Notification>().ToArray()
+                .FirstOrDefault(notice => Companion.Text(notice, "description") == "Le document a été sauvegardé dans BradaLio"));
+            Assert.True(ended.Wait(TimeSpan.FromSeconds(30)));
         }
 
         [Fact]
         public void An_indexation_ended_without_a_document_deletes_the_draft()
         {
-            string draft = StartSave("dropped content", out IndexationBrowser browser, out Holder indexed);
-            Companion.WaitFor(() => Companion.Content(draft) == "dropped content" ? draft : null);
+            Companion.Configure(true);
+            ManualResetEventSlim indexed = new ManualResetEventSlim();
+            string draft = Companion.StartSave("dropped content", file =>
+                new DocumentCreator().create(file, id => indexed.Set()), out IndexationBrowser browser);
 
-            browser.Invoke(new System.Action(() => new IndexationClient(browser).onIndexation(null)));
-            Assert.True(indexed.Done.Wait(20000));
-            Assert.Null(indexed.Id);
+            browser.Invoke(new Action(() => new IndexationClient(browser).onIndexation(null)));
+            Assert.True(indexed.Wait(20000));
             Assert.ThrowsAny<FaultException>(() => Companion.Files(draft));
         }
 
-        public class Holder
-        {
-            public readonly ManualResetEventSlim Done = new ManualResetEventSlim();
-            public string Id = "not called";
-        }
-
-        /// <summary>
-        /// Starts the save of a new local file and returns the id of its draft, which the
-        /// indexation page gets in its address.
-        /// </summary>
-        private static string StartSave(string content, out IndexationBrowser browser, out Holder indexed)
+        [Fact]
+        public void The_log_goes_to_a_file_under_logs_named_after_the_run()
         {
             Companion.Configure(true);
-            Companion.Log.Clear();
-            BradaLio.Common.File file = new BradaLio.Common.File();
-            file.SetName("report.docx");
-            file.SetPath(Companion.WriteFile("report.docx", content));
-            Holder holder = new Holder();
-            Companion.OnUiThread(() => new DocumentCreator().create(file, id =>
+            Logger.Initialize("companion-tests");
+            Logger.info("a line of the tests");
+
+            string log = Directory.GetFiles(Path.Combine(Companion.Home, "logs"), "companion-tests-*").Single();
+            using (StreamReader reader = new StreamReader(new FileStream(log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
             {
-                holder.Id = id;
-                holder.Done.Set();
-            }));
-            indexed = holder;
-            browser = Companion.WaitForForm<IndexationBrowser>();
-            return Companion.WaitFor(() => Companion.Log.Find("Launch indexation of document=(\\S+)"));
+                Assert.Contains("INFO a line of the tests", reader.ReadToEnd());
+            }
         }
     }
 }

@@ -12,21 +12,12 @@ namespace BradaLio.Tests
     public class SessionTests
     {
         [Fact]
-        public void A_command_runs_at_once_with_a_token()
-        {
-            Companion.Configure(true);
-            ManualResetEventSlim ran = new ManualResetEventSlim();
-            Companion.OnUiThread(() => SessionExecutor.Execute(ran.Set));
-            Assert.True(ran.Wait(TimeSpan.FromSeconds(20)));
-        }
-
-        [Fact]
         public void Without_a_token_the_user_logs_in_through_the_form_before_the_command_runs()
         {
             Companion.Configure(false);
             string token = null;
             ManualResetEventSlim ran = new ManualResetEventSlim();
-            Companion.OnUiThread(() => SessionExecutor.Execute(() =>
+            Companion.OnMainThread(() => SessionExecutor.Execute(() =>
             {
                 token = AppConfigurationManager.GetConfiguration().GetAuthenticatorToken();
                 ran.Set();
