@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using BradaLio.Common;
 using BradaLio.Common.Browser;
 using BradaLio.Common.Log;
+using BradaLio.Common.Utils;
 using BradaLioConfigurationUI.Contextes;
 using Xunit;
 
@@ -53,6 +54,8 @@ namespace BradaLio.Tests
             }, out IndexationBrowser browser);
 
             browser.Invoke(new Action(() => new IndexationClient(browser).onIndexation(draft)));
+            Companion.WaitFor(() => Application.OpenForms.OfType<Notification>().ToArray()
+                .FirstOrDefault(notice => Companion.Text(notice, "description") == "Le document a été sauvegardé dans BradaLio"));
             Assert.True(ended.Wait(TimeSpan.FromSeconds(30)));
         }
 

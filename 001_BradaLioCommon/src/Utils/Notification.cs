@@ -1,6 +1,7 @@
 using MetroFramework.Forms;
 using System;
 using System.Diagnostics;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Cursor = System.Windows.Forms.Cursor;
@@ -19,8 +20,7 @@ namespace BradaLio.Common.Utils
         }
 
         /// <summary>
-        /// The pre-processor runs before ShowDialog; ShowDialog blocks until close, so BringToFront
-        /// runs only after the window is gone.
+        /// Runs on the notice thread; the pre-processor runs before Show.
         /// </summary>
         private static Notification Info(string message, PreProcessor preProcessor)
         {
@@ -29,7 +29,7 @@ namespace BradaLio.Common.Utils
             notification.description.Text = message;
             notification.styleManager.Style = MetroFramework.MetroColorStyle.Green;
             preProcessor(notification);
-            notification.ShowDialog();
+            notification.Show();
             notification.BringToFront();
 
             return notification;
@@ -37,8 +37,7 @@ namespace BradaLio.Common.Utils
 
         public static void Info(string message, string documentId)
         {
-            // Runs on a worker thread so a modal ShowDialog does not block the caller's thread.
-            Task.Run(() => Info(message, delegate (Notification notif)
+            OnNoticeThread(() => Info(message, delegate (Notification notif)
             {
                 notif.openLink.Show();
                 notif.openLink.Click += (e, args) =>
@@ -49,8 +48,6 @@ namespace BradaLio.Common.Utils
                     var supportIdentifier = configuration.GetFullSupport() ? "#/documents/edit:" + documentId : "#Document:" + documentId;
                     Process.Start(configuration.GetGUIUri() + "?scope=" + configuration.GetScope() + supportIdentifier);
                 };
-                // Started before ShowDialog; awaiting the delay lets the dialog open, and after 10
-                // seconds it closes on its own.
                 AutoClose(notif);
             }));
         }
@@ -67,26 +64,56 @@ namespace BradaLio.Common.Utils
 
         private static void SimpleNotification(string title, string message, MetroFramework.MetroColorStyle color)
         {
-            Task.Run(() =>
+            OnNoticeThread(() =>
             {
                 var notification = new Notification();
                 notification.title.Text = title;
                 notification.description.Text = message;
                 notification.styleManager.Style = color;
                 AutoClose(notification);
-                notification.ShowDialog();
+                notification.Show();
                 notification.BringToFront();
                 notification.Focus();
             });
         }
 
-        /// <summary>
-        /// async void: exceptions raised by Close cannot be observed by any caller.
-        /// </summary>
-        private static async void AutoClose(Notification notification)
+        // Under Mono, forms drawing text on two threads at once corrupt the native heap (in
+        // pango/fontconfig), and a form closed from another thread than its own can deadlock the
+        // X11 driver. So every notice is made, shown and closed on this one thread, which keeps a
+        // message loop: the caller is not blocked, and notices shown at once all stay open.
+        private static readonly Lazy<Control> noticeThread = new Lazy<Control>(() =>
         {
-            await Task.Delay(10000);
-            notification.Close();
+            var owner = new TaskCompletionSource<Control>();
+            var thread = new Thread(() =>
+            {
+                var control = new Control();
+                control.CreateControl();
+                owner.SetResult(control);
+                Application.Run();
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            return owner.Task.Result;
+        });
+
+        private static void OnNoticeThread(Action show)
+        {
+            noticeThread.Value.BeginInvoke(show);
+        }
+
+        /// <summary>
+        /// The timer ticks on the notice's own thread, which closes it after 10 seconds.
+        /// </summary>
+        private static void AutoClose(Notification notification)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 10000 };
+            timer.Tick += (sender, args) =>
+            {
+                timer.Dispose();
+                notification.Close();
+            };
+            timer.Start();
         }
 
         private void Notification_Load(object sender, EventArgs e)
