@@ -91,10 +91,9 @@ namespace BradaLio.Tests
         }
 
         /// <summary>
-        /// Waits for the notifications that an earlier test left to close themselves (after 10
-        /// seconds: one closed sooner is closed twice, from which Mono's X11 driver never returns),
-        /// closes its other forms, then writes the configuration file for the server stand-in,
-        /// logged in or not, and loads it.
+        /// Waits for the notifications that an earlier test left to close themselves after 10
+        /// seconds, closes its other forms, then writes the configuration file for the server
+        /// stand-in, logged in or not, and loads it.
         /// </summary>
         public static AppConfiguration Configure(bool loggedIn)
         {
