@@ -26,6 +26,10 @@ namespace BradaLio.Tests
             Assert.Equal("edited content", System.IO.File.ReadAllText(path));
             Companion.WaitFor(() => Companion.Started("office").FirstOrDefault(line => line == "Winword.exe " + path));
 
+            string book = Companion.Upload("book.xlsm", "macro workbook");
+            new EditContext(new[] { "edit", book });
+            Companion.WaitFor(() => Companion.Started("office").FirstOrDefault(line => line == "excel.exe " + Path.Combine(Companion.Home, "temp", book, "book.xlsm")));
+
             new EditContext(new[] { "edit", "unknown" });
             Assert.False(Directory.Exists(Path.Combine(Companion.Home, "temp", "unknown")));
         }

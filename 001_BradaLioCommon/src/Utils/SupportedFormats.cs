@@ -29,7 +29,7 @@ namespace BradaLio.Common.Utils
             ".xlsx",
             ".xls",
             ".csv",
-            ".xlsxm"
+            ".xlsm"
         };
 
         private static readonly List<string> EXCEL_TYPES = new List<string>
