@@ -86,7 +86,7 @@ namespace BradaLio.Tests
             string log = Directory.GetFiles(Path.Combine(Companion.Home, "logs"), "companion-tests-*").Single();
             using (StreamReader reader = new StreamReader(new FileStream(log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
             {
-                Assert.Contains("INFO a line of the tests", reader.ReadToEnd());
+                Assert.Contains(" BradaLio.Tests.JobTests.The_log_goes_to_a_file_under_logs_named_after_the_run - INFO a line of the tests", reader.ReadToEnd());
             }
         }
     }

@@ -18,21 +18,23 @@ namespace BradaLio.Common.Log
 
         public override void Write(String x)
         {
-            base.Write(String.Format("{0:r} {1} - {2}", DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss,fff"), GetClassAndMethodName(), x));
+            base.Write(String.Format("{0:r} {1} - {2}", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss,fff"), GetClassAndMethodName(), x));
         }
 
         public override void WriteLine(String x)
         {
-            base.WriteLine(String.Format("{0:r} {1} - {2}", DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss,fff"), GetClassAndMethodName(), x));
+            base.WriteLine(String.Format("{0:r} {1} - {2}", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss,fff"), GetClassAndMethodName(), x));
         }
 
 	    public string GetClassAndMethodName()
 	    {
 		    var stackTrace = new StackTrace();
-		    // Frame 4 skips this method, Write or WriteLine, and the Trace dispatch frames;
-		    // calling these overrides along another path will name the wrong caller.
-		    var type = stackTrace.GetFrame(4).GetMethod().ReflectedType.FullName;
-		    var method = stackTrace.GetFrame(4).GetMethod().Name;
+		    // Frame 4 skips this method, Write or WriteLine, and the Debug dispatch frames; a call
+		    // through Logger has one frame more. Calling these overrides along another path will
+		    // name the wrong caller.
+		    var frame = stackTrace.GetFrame(4).GetMethod().ReflectedType == typeof(Logger) ? 5 : 4;
+		    var type = stackTrace.GetFrame(frame).GetMethod().ReflectedType.FullName;
+		    var method = stackTrace.GetFrame(frame).GetMethod().Name;
 		    return type+"."+method;
 	    }
     }
