@@ -42,7 +42,10 @@ namespace BradaLio.Tests
         [Fact]
         public void A_token_the_server_does_not_know_shows_an_expired_session()
         {
-            Companion.Configure(true).SetAuthenticatorToken("stale");
+            AppConfiguration configuration = Companion.Configure(true);
+            configuration.SetAuthenticatorToken("c3RhbGU=");
+            AppConfigurationManager.Save(configuration);
+            AppConfigurationManager.Initialize();
             ConfigurationForm form = new ConfigurationForm();
             form.RefreshSessionValidity();
             Assert.Equal("Session expirée : veuillez vous connecter.", form.Controls["sessionValidity"].Text);

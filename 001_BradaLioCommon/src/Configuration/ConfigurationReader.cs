@@ -51,14 +51,13 @@ namespace BradaLio.Common.Configuration
 				String line = ReadTrimedLine(otxt);
 				while (line != null)
 				{
-					// A value that itself contains '=' splits into more than two parts and the
-					// whole line is skipped, as is a line with no '='.
-					String[] param = line.Split('=');
+					// The value is everything after the first '=', so it may itself contain '='. A
+					// line with no '=' is skipped.
+					String[] param = line.Split(new[] { '=' }, 2);
 					if (param.Length == 2)
 					{
-						// A repeated key makes Add throw, which the catch below turns into
-						// returning only the keys read before it.
-						parameters.Add(param[0], param[1]);
+						// A repeated key takes the value of its last line.
+						parameters[param[0]] = param[1];
 					}
 					else
                     {
@@ -68,8 +67,9 @@ namespace BradaLio.Common.Configuration
 				}
 				return parameters;
 			}
-			catch
+			catch (Exception e)
 			{
+				Logger.error("Cannot read the whole configuration file", e);
 				return parameters;
 			}
 			finally

@@ -16,8 +16,8 @@ namespace BradaLio.Common.Configuration
             string passwordConfigurationFilePath = Path.Combine(AppConfigurationManager.GetApplicationFolderPath() + "\\" + Constants.CONFIGURATION_FILE_NAME);
             using (var otxt = new StreamWriter(passwordConfigurationFilePath))
             {
-                // A value containing '=' or a line break would make the reader skip or misread
-                // that line on the next load.
+                // A value containing a line break would make the reader skip or misread that
+                // line on the next load.
                 WriteParameter(otxt, Constants.USER_KEY, newConfiguration.GetUser());
                 WriteParameter(otxt, Constants.AUTHENTICATOR_TOKEN, newConfiguration.GetAuthenticatorToken());
 				WriteParameter(otxt, Constants.SCOPE_KEY, newConfiguration.GetScope());
