@@ -11,8 +11,9 @@ namespace BradaLio.Common.Document
             {
                 return null;
             }
-            // The literal "00" follows the "zz" hour offset. For example, UTC+2 gives "+0200".
-            return date.ToString("yyyy-MM-dd HH:mm:ss.fff zz00");
+            // The offset is sent without its colon. For example, UTC+2 gives "+0200" and UTC+5:30
+            // gives "+0530".
+            return date.ToString("yyyy-MM-dd HH:mm:ss.fff ") + date.ToString("zzz").Replace(":", "");
         }
     }
 }
