@@ -16,14 +16,14 @@ namespace BradaLio.Common.Token {
         [System.ServiceModel.OperationContractAttribute(Action="http://flower.com/service/token/generate", ReplyAction="*")]
         System.Threading.Tasks.Task<generateResponse1> generateAsync(generate request);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://flower.com/service/token/generate", ReplyAction="*")]
-        [System.ServiceModel.FaultContractAttribute(typeof(FunctionalBaseFaultType), Action="http://flower.com/service/token/generate", Name="FuncFault", Namespace="http://flower.com/docs/ws/api/common")]
-        [System.ServiceModel.FaultContractAttribute(typeof(TechnicalBaseFaultType), Action="http://flower.com/service/token/generate", Name="TechFault", Namespace="http://flower.com/docs/ws/api/common")]
+        [System.ServiceModel.OperationContractAttribute(Action="http://flower.com/service/token/generateWithDuration", ReplyAction="*")]
+        [System.ServiceModel.FaultContractAttribute(typeof(FunctionalBaseFaultType), Action="http://flower.com/service/token/generateWithDuration", Name="FuncFault", Namespace="http://flower.com/docs/ws/api/common")]
+        [System.ServiceModel.FaultContractAttribute(typeof(TechnicalBaseFaultType), Action="http://flower.com/service/token/generateWithDuration", Name="TechFault", Namespace="http://flower.com/docs/ws/api/common")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(AbstractBaseFaultType))]
         generateWithDurationResponse1 generateWithDuration(generateWithDuration request);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://flower.com/service/token/generate", ReplyAction="*")]
+        [System.ServiceModel.OperationContractAttribute(Action="http://flower.com/service/token/generateWithDuration", ReplyAction="*")]
         System.Threading.Tasks.Task<generateWithDurationResponse1> generateWithDurationAsync(generateWithDuration request);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://flower.com/service/token/generateForDocuments", ReplyAction="*")]
