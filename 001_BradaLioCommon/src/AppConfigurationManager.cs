@@ -61,6 +61,7 @@ namespace BradaLio.Common
             Logger.info("Showing config form ...");
 
             configForm.ShowDialog();
+            configForm.Dispose();
         }
 
         public static void ResetAuthenticatorToken()

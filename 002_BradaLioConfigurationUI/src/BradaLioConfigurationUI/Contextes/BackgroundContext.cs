@@ -46,6 +46,7 @@ namespace BradaLioConfigurationUI.Contextes
             // Open editor part
             ConfigurationForm config = new ConfigurationForm();
             config.ShowDialog();
+            config.Dispose();
         }
 
         public void Exit(object sender, EventArgs e)
