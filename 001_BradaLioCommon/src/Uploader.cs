@@ -79,11 +79,10 @@ namespace BradaLio.Common
                 // FileShare.ReadWrite lets the file be read while another application still has it
                 // open for writing.
                 FileStream fileStream = new FileStream(filepath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-                Byte[] binaryReader = new Byte[fileStream.Length];
-                // A single Read call is assumed to fill the whole buffer sized to the stream
-                // length.
-                fileStream.Read(binaryReader, 0, binaryReader.Length);
-                df.Content = binaryReader;
+                MemoryStream binaryReader = new MemoryStream();
+                // Copied to the end of the stream, as one Read call may return fewer bytes.
+                fileStream.CopyTo(binaryReader);
+                df.Content = binaryReader.ToArray();
                 fileStream.Close();
             } else
             {
