@@ -87,7 +87,16 @@ namespace BradaLio.Tests
             quits.IsBackground = true;
             quits.SetApartmentState(ApartmentState.STA);
             quits.Start();
-            ready.Wait();
+            // Under Mono the thread now and then ends before it sets ready, with no exception that
+            // the domain sees; another one is started then.
+            while (!ready.Wait(TimeSpan.FromSeconds(5)))
+            {
+                if (!quits.IsAlive)
+                {
+                    StartQuitsThread();
+                    return;
+                }
+            }
         }
 
         /// <summary>
@@ -101,8 +110,8 @@ namespace BradaLio.Tests
             {
                 StartQuitsThread();
             }
-            WaitFor(() => Application.OpenForms.OfType<Notification>().Any() ? null : "");
-            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+            WaitFor(() => Forms<Notification>().Any() ? null : "");
+            foreach (Form form in Forms<Form>())
             {
                 form.Invoke(new Action(form.Close));
             }
@@ -182,7 +191,25 @@ namespace BradaLio.Tests
 
         public static T WaitForForm<T>() where T : Form
         {
-            return WaitFor(() => Application.OpenForms.OfType<T>().FirstOrDefault());
+            return WaitFor(() => Forms<T>().FirstOrDefault());
+        }
+
+        /// <summary>
+        /// The open forms of the given type. Forms open and close on other threads while this
+        /// reads them, so a read that meets a change is made again.
+        /// </summary>
+        public static T[] Forms<T>()
+        {
+            while (true)
+            {
+                try
+                {
+                    return Application.OpenForms.OfType<T>().ToArray();
+                }
+                catch (InvalidOperationException)
+                {
+                }
+            }
         }
 
         public static string Text(Form form, string name)

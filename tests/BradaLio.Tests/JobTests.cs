@@ -58,7 +58,7 @@ namespace BradaLio.Tests
             }, out IndexationBrowser browser);
 
             browser.Invoke(new Action(() => new IndexationClient(browser).onIndexation(draft)));
-            Companion.WaitFor(() => Application.OpenForms.OfType<Notification>().ToArray()
+            Companion.WaitFor(() => Companion.Forms<Notification>()
                 .FirstOrDefault(notice => Companion.Text(notice, "description") == "Le document a été sauvegardé dans BradaLio"));
             Assert.True(ended.Wait(TimeSpan.FromSeconds(30)));
         }
