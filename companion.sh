@@ -8,7 +8,7 @@
 set -eu
 root=$(cd "$(dirname "$0")" && pwd)
 home=${BRADALIO_HOME:-$root/.companion}
-out=$root/002_BradaLioConfigurationUI/bin/Debug/net48
+out=$root/BradaLioConfigurationUI/bin/Debug/net48
 server=$root/stubs/DocumentServer/bin/Debug/net48/DocumentServer.exe
 
 if [ ! -f "$out/BradaLioConfigurationUI.exe" ] || [ ! -f "$server" ] || [ ! -f "$root/examples/SaveBack/bin/Debug/net48/SaveBack.exe" ] \
