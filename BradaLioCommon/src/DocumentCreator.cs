@@ -15,7 +15,7 @@ namespace BradaLio.Common
         /// <summary>
         /// Create a document and index it
         /// </summary>
-        public void create(File file, IndexationnHandler handler)
+        public void create(File file, IndexationHandler handler)
         {
             Logger.info("Creating document...");
 
@@ -35,7 +35,7 @@ namespace BradaLio.Common
            });
         }
 
-        private static async Task DoCreate(File file, IndexationnHandler handler)
+        private static async Task DoCreate(File file, IndexationHandler handler)
         {
             Uploader uploader = new Uploader();
             DraftCreator draftCreator = new DraftCreator();

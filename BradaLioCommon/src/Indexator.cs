@@ -9,14 +9,14 @@ namespace BradaLio.Common
     public static class Indexator
     {
 
-        public static IndexationBrowser LaunchSync(string id, IndexationnHandler handler)
+        public static IndexationBrowser LaunchSync(string id, IndexationHandler handler)
         {
             AppConfiguration configuration = AppConfigurationManager.GetConfiguration();
 
             return LaunchSync(id, configuration.GetDocumentClass(), handler);
         }
 
-        public static IndexationBrowser LaunchSync(string id, String classId, IndexationnHandler handler)
+        public static IndexationBrowser LaunchSync(string id, String classId, IndexationHandler handler)
         {
             AppConfiguration configuration = AppConfigurationManager.GetConfiguration();
 
@@ -44,7 +44,7 @@ namespace BradaLio.Common
         /// <summary>
         /// The browser is shown without blocking. The handler runs later, when indexation ends.
         /// </summary>
-        private static IndexationBrowser StartNewBrowser(string url, IndexationnHandler handler)
+        private static IndexationBrowser StartNewBrowser(string url, IndexationHandler handler)
         {
             IndexationBrowser browser = new IndexationBrowser(url, handler);
 

@@ -7,14 +7,14 @@ namespace BradaLio.Common.Browser
 
     public class IndexationBrowser : Browser
     {
-        public delegate void IndexationnHandler(string id);
+        public delegate void IndexationHandler(string id);
 
         /// <summary>
         /// This is set to null after the first indexation, so the callback runs at most once.
         /// </summary>
-        private IndexationBrowser.IndexationnHandler handler;
+        private IndexationBrowser.IndexationHandler handler;
 
-        public IndexationBrowser(String url, IndexationBrowser.IndexationnHandler handler) : base(url)
+        public IndexationBrowser(String url, IndexationBrowser.IndexationHandler handler) : base(url)
         {
             this.handler = handler;
             // These run after the base DocumentCompleted handler, which sets doc and the scripting

@@ -30,7 +30,7 @@ namespace BradaLioConfigurationUI.Contextes
             
             SessionExecutor.Execute(new SessionExecutor.Command(() =>
             {
-                new DocumentCreator().create(fc, new IndexationBrowser.IndexationnHandler(async indexed =>
+                new DocumentCreator().create(fc, new IndexationBrowser.IndexationHandler(async indexed =>
                 {
                     // has indexed
                     if (indexed != null)
