@@ -27,7 +27,7 @@ namespace BradaLio.Common.Utils
 
         private static void PromptForSave(File file, bool deleteAfter, string metaFile)
         {
-            // The callback receives saveOption.Checked, so true means update. Cancel closes the
+            // The callback receives updateOption.Checked, so true means update. Cancel closes the
             // dialog without calling it, and nothing is saved.
             new SaveConfirmationPopup(delegate (bool update)
             {

@@ -17,16 +17,16 @@ namespace BradaLio.Common.Utils
     public class SaveConfirmationPopup : MetroForm
     {
         /// <summary>
-        /// The argument is true when the "update" option is checked, despite the parameter name.
+        /// The argument is true when the "update" option is checked.
         /// </summary>
-        public delegate void SaveHandler(bool create);
+        public delegate void SaveHandler(bool update);
 
         private readonly SaveHandler handler;
 
         private MetroStyleManager metroStyleManager1;
         private MetroButton Cancel;
         private MetroButton Ok;
-        private MetroRadioButton saveOption;
+        private MetroRadioButton updateOption;
         private MetroRadioButton createOption;
         private Label description;
         private IContainer components = null;
@@ -43,7 +43,7 @@ namespace BradaLio.Common.Utils
             // work, and any dialog it opens, begins.
             Close();
             await Task.Delay(50);
-            handler(saveOption.Checked);
+            handler(updateOption.Checked);
         }
 
         private void Cancel_Click(object sender, EventArgs e)
@@ -67,7 +67,7 @@ namespace BradaLio.Common.Utils
             this.metroStyleManager1 = new MetroStyleManager(this.components);
             this.Cancel = new MetroButton();
             this.Ok = new MetroButton();
-            this.saveOption = new MetroRadioButton();
+            this.updateOption = new MetroRadioButton();
             this.createOption = new MetroRadioButton();
             this.description = new Label();
             ((ISupportInitialize)(this.metroStyleManager1)).BeginInit();
@@ -98,17 +98,17 @@ namespace BradaLio.Common.Utils
             this.Ok.Text = "Ok";
             this.Ok.Click += new EventHandler(this.Ok_Click);
             // 
-            // saveOption
+            // updateOption
             // 
-            this.saveOption.AutoSize = true;
-            this.saveOption.Checked = true;
-            this.saveOption.Location = new Point(23, 127);
-            this.saveOption.Name = "saveOption";
-            this.saveOption.Size = new Size(161, 15);
-            this.saveOption.TabIndex = 3;
-            this.saveOption.TabStop = true;
-            this.saveOption.Text = "Mettre à jour le document";
-            this.saveOption.UseVisualStyleBackColor = true;
+            this.updateOption.AutoSize = true;
+            this.updateOption.Checked = true;
+            this.updateOption.Location = new Point(23, 127);
+            this.updateOption.Name = "updateOption";
+            this.updateOption.Size = new Size(161, 15);
+            this.updateOption.TabIndex = 3;
+            this.updateOption.TabStop = true;
+            this.updateOption.Text = "Mettre à jour le document";
+            this.updateOption.UseVisualStyleBackColor = true;
             // 
             // createOption
             // 
@@ -141,7 +141,7 @@ namespace BradaLio.Common.Utils
             this.ControlBox = false;
             this.Controls.Add(this.description);
             this.Controls.Add(this.createOption);
-            this.Controls.Add(this.saveOption);
+            this.Controls.Add(this.updateOption);
             this.Controls.Add(this.Ok);
             this.Controls.Add(this.Cancel);
             this.Icon = ((Icon)(resources.GetObject("$this.Icon")));
