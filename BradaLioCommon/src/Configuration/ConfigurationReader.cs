@@ -43,12 +43,12 @@ namespace BradaLio.Common.Configuration
         private static IDictionary<String, String> ReadAsParameters()
         {
 			IDictionary<String, String> parameters = new Dictionary<String, String>();
-			StreamReader otxt = null;
+			StreamReader reader = null;
 			try
             {
                 String appPath = AppConfigurationManager.GetApplicationFolderPath();
-                otxt = new StreamReader(appPath + "\\"+ Constants.CONFIGURATION_FILE_NAME);
-				String line = ReadTrimedLine(otxt);
+                reader = new StreamReader(appPath + "\\"+ Constants.CONFIGURATION_FILE_NAME);
+				String line = ReadTrimmedLine(reader);
 				while (line != null)
 				{
 					// The value is everything after the first '=', so it may itself contain '='. A
@@ -63,7 +63,7 @@ namespace BradaLio.Common.Configuration
                     {
                         Logger.info("Skipping invalid configuration parameter: " + line);
                     }
-					line = ReadTrimedLine(otxt);
+					line = ReadTrimmedLine(reader);
 				}
 				return parameters;
 			}
@@ -74,10 +74,10 @@ namespace BradaLio.Common.Configuration
 			}
 			finally
 			{
-				if (otxt != null)
+				if (reader != null)
 				{
-                    otxt.Close();
-                    otxt = null;
+                    reader.Close();
+                    reader = null;
 				}
 			}
 		}
@@ -90,7 +90,7 @@ namespace BradaLio.Common.Configuration
 			try
 			{
 				String val = dictionary[key];
-				return (Int32)Int32.Parse(val);
+				return Int32.Parse(val);
 			}
 			catch (KeyNotFoundException)
 			{
@@ -132,9 +132,9 @@ namespace BradaLio.Common.Configuration
         /// Trimming means indented lines and trailing spaces around "key=value" still parse, but
         /// spaces around '=' stay in the key or value.
         /// </summary>
-        private static String ReadTrimedLine(StreamReader otxt)
+        private static String ReadTrimmedLine(StreamReader reader)
 		{
-			String line = otxt.ReadLine();
+			String line = reader.ReadLine();
 			return (line != null) ? line.Trim() : null;
 		}
     }

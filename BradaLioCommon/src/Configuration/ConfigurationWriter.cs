@@ -13,24 +13,24 @@ namespace BradaLio.Common.Configuration
         {
             Logger.info("Saving configuration ...");
 
-            string passwordConfigurationFilePath = Path.Combine(AppConfigurationManager.GetApplicationFolderPath() + "\\" + Constants.CONFIGURATION_FILE_NAME);
-            using (var otxt = new StreamWriter(passwordConfigurationFilePath))
+            string configurationFilePath = Path.Combine(AppConfigurationManager.GetApplicationFolderPath() + "\\" + Constants.CONFIGURATION_FILE_NAME);
+            using (var writer = new StreamWriter(configurationFilePath))
             {
                 // A value containing a line break would make the reader skip or misread that
                 // line on the next load.
-                WriteParameter(otxt, Constants.USER_KEY, newConfiguration.GetUser());
-                WriteParameter(otxt, Constants.AUTHENTICATOR_TOKEN, newConfiguration.GetAuthenticatorToken());
-				WriteParameter(otxt, Constants.SCOPE_KEY, newConfiguration.GetScope());
-				WriteParameter(otxt, Constants.GUI_KEY, newConfiguration.GetGUIUri());
-				WriteParameter(otxt, Constants.WS_KEY, newConfiguration.GetWSUri());
-				WriteParameter(otxt, Constants.ADMIN_RIGHTS, "" + newConfiguration.GetAdminRights());
-				WriteParameter(otxt, Constants.DEBUG, "" + newConfiguration.GetDebug());
-                WriteParameter(otxt, Constants.FULL_SUPPORT_KEY, newConfiguration.GetFullSupport().ToString());
-                WriteParameter(otxt, Constants.DEBUG_BROWSER, "" + newConfiguration.GetBrowserDebug());
-				WriteParameter(otxt, Constants.DISPLAY_CONFIGURATION, "" + newConfiguration.GetDisplayConfiguration());
-				WriteParameter(otxt, Constants.BROWSER_WIDTH_KEY, "" + newConfiguration.GetBrowserWidth());
-				WriteParameter(otxt, Constants.BROWSER_HEIGHT_KEY, "" + newConfiguration.GetBrowserHeight());
-				WriteParameter(otxt, Constants.DOCUMENT_CLASS, newConfiguration.GetDocumentClass());          
+                WriteParameter(writer, Constants.USER_KEY, newConfiguration.GetUser());
+                WriteParameter(writer, Constants.AUTHENTICATOR_TOKEN, newConfiguration.GetAuthenticatorToken());
+				WriteParameter(writer, Constants.SCOPE_KEY, newConfiguration.GetScope());
+				WriteParameter(writer, Constants.GUI_KEY, newConfiguration.GetGUIUri());
+				WriteParameter(writer, Constants.WS_KEY, newConfiguration.GetWSUri());
+				WriteParameter(writer, Constants.ADMIN_RIGHTS, "" + newConfiguration.GetAdminRights());
+				WriteParameter(writer, Constants.DEBUG, "" + newConfiguration.GetDebug());
+                WriteParameter(writer, Constants.FULL_SUPPORT_KEY, newConfiguration.GetFullSupport().ToString());
+                WriteParameter(writer, Constants.DEBUG_BROWSER, "" + newConfiguration.GetBrowserDebug());
+				WriteParameter(writer, Constants.DISPLAY_CONFIGURATION, "" + newConfiguration.GetDisplayConfiguration());
+				WriteParameter(writer, Constants.BROWSER_WIDTH_KEY, "" + newConfiguration.GetBrowserWidth());
+				WriteParameter(writer, Constants.BROWSER_HEIGHT_KEY, "" + newConfiguration.GetBrowserHeight());
+				WriteParameter(writer, Constants.DOCUMENT_CLASS, newConfiguration.GetDocumentClass());          
 
 				Logger.info("configuration has been saved");
             }
@@ -39,9 +39,9 @@ namespace BradaLio.Common.Configuration
         /// <summary>
         /// Writes one "key=value" line, the exact shape the reader splits on '='.
         /// </summary>
-        private static void WriteParameter(StreamWriter otxt, string key, string value)
+        private static void WriteParameter(StreamWriter writer, string key, string value)
 		{
-			otxt.WriteLine(key + "=" + value);
+			writer.WriteLine(key + "=" + value);
 		}
     }
 }
