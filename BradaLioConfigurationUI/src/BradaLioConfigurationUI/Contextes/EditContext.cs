@@ -86,14 +86,14 @@ namespace BradaLioConfigurationUI.Contextes
             File.WriteAllBytes(filePath, file.Content);
             File.WriteAllBytes(filePath+ ".json", Encoding.UTF8.GetBytes(documentId));
 
-            String pApp = AppPathDeterminator.Determine(key);
-            if (pApp == null)
+            String appPath = AppPathDeterminator.Determine(key);
+            if (appPath == null)
             {
                 return new Result(false, "Outlook program not found");
             }
 
             // user's selected application
-            var startInfo = new ProcessStartInfo(pApp)
+            var startInfo = new ProcessStartInfo(appPath)
             {
                 Arguments = " \"" + filePath + "\""
             };

@@ -44,7 +44,7 @@ namespace BradaLioConfigurationUI.Contextes
                 DocumentFile[] files = ServiceBuilder.Document().getFiles(request);
                 DocumentFile file = files[0];
 
-                return Edit(id, file);
+                return Attach(id, file);
             }
             catch (Exception e)
             {
@@ -59,7 +59,7 @@ namespace BradaLioConfigurationUI.Contextes
 
         }
 
-        private static Result Edit(string documentId, DocumentFile file)
+        private static Result Attach(string documentId, DocumentFile file)
         {
             string fileName = String.IsNullOrEmpty(file.Name) ? file.id : file.Name;
 
@@ -68,14 +68,14 @@ namespace BradaLioConfigurationUI.Contextes
             string filePath = ResolveInside(localTemp, fileName);
             File.WriteAllBytes(filePath, file.Content);
 
-            String pApp = AppPathDeterminator.Determine("OUTLOOK.EXE");
-            if (pApp == null)
+            String appPath = AppPathDeterminator.Determine("OUTLOOK.EXE");
+            if (appPath == null)
             {
                 return new Result(false, "Outlook program not found");
             }
 
             // user's selected Outlook
-            var startInfo = new ProcessStartInfo(pApp)
+            var startInfo = new ProcessStartInfo(appPath)
             {
                 Arguments = " /a \"" + filePath + "\""
             };

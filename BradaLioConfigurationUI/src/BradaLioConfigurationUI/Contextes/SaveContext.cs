@@ -24,13 +24,13 @@ namespace BradaLioConfigurationUI.Contextes
             // Logging on foreground mode
             Logger.Initialize("companion-save");
             Logger.info("Started BradaLio Companion UI");
-            BradaLio.Common.File fc = new BradaLio.Common.File();
-            fc.SetName(Path.GetFileName(path));
-            fc.SetPath(path);
+            BradaLio.Common.File file = new BradaLio.Common.File();
+            file.SetName(Path.GetFileName(path));
+            file.SetPath(path);
             
             SessionExecutor.Execute(new SessionExecutor.Command(() =>
             {
-                new DocumentCreator().create(fc, new IndexationBrowser.IndexationHandler(async indexed =>
+                new DocumentCreator().create(file, new IndexationBrowser.IndexationHandler(async indexed =>
                 {
                     // has indexed
                     if (indexed != null)
