@@ -29,9 +29,7 @@ namespace BradaLio.Common
         {
             Uploader uploader = new Uploader();
             
-            Task uploadTask = uploadFilesAsync(files, id, uploader);
-
-            await uploadTask;
+            await uploadFilesAsync(files, id, uploader);
         }
 
         private static Task uploadFilesAsync(File[] files, String documentId, Uploader uploader)

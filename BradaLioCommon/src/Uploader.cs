@@ -47,10 +47,7 @@ namespace BradaLio.Common
             document.data.status = "NEW";
             document.data.classId = "Document";
 
-            Document.DocumentFile thisFile = transformToFlower(file);
-            Document.DocumentFile[] files = {thisFile};
-            
-            document.files = files;
+            document.files = new Document.DocumentFile[] { transformToFlower(file) };
 
             Document.Document[] documents = new Document.Document[] { document };
 

@@ -39,7 +39,7 @@ namespace BradaLio.Common.Utils
             var tokenHeader = AddressHeader.CreateAddressHeader("token", "flower", token);
             // The token is appended unescaped, so characters that are reserved in URLs would
             // change the query.
-            var url = GetCoreURI(configuration) + serviceName + "?token=" + configuration.GetAuthenticatorToken();
+            var url = GetCoreURI(configuration) + serviceName + "?token=" + token;
             return new EndpointAddress(new System.Uri(url), tokenHeader);
         }
 
